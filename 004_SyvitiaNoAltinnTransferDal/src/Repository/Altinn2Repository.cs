@@ -375,10 +375,10 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 			}
 
 			ReceiptExternalDto mappedReceipt = Mapper.MapFromReceiptExternalBeToReceiptExternalDto(receiptExternalBE);
-			// Any receipt status other than Ok marks the result as failed, and the portal's
+			// Any receipt status other than OK marks the result as failed, and the portal's
 			// receipt text becomes the error message. The receipt is attached either way so the
 			// caller can inspect it.
-			result.IsOk = mappedReceipt.ReceiptStatusCode == ReceiptEnumStatus.Ok;
+			result.IsOk = mappedReceipt.ReceiptStatusCode == ReceiptEnumStatus.OK;
 			if (!result.IsOk)
 			{
 				result.GenericErrorMessage = mappedReceipt.ReceiptText;
@@ -432,7 +432,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 			// A new return object is built here, so resultDto is only used on the fault path.
 			var retVal = new ReturnValueAuthenticationChallangeDto
 			{
-				IsOk = (mappedAuthenticationChallenge.Status == Api.Dto.AuthenticationChallenge.ChallengeRequestResultEnumType.Success),
+				IsOk = (mappedAuthenticationChallenge.Status == Api.Dto.AuthenticationChallenge.ChallengeRequestResultEnumType.Ok),
 				AuthenticationChallenge = mappedAuthenticationChallenge
 			};
 			if (!retVal.IsOk)

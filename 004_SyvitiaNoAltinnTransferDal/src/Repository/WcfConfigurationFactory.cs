@@ -73,7 +73,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
         /// Transport security means HTTPS only; all size limits are raised to 1 MB so larger forms
         /// and receipts are not rejected by the smaller defaults.
         /// </summary>
-        private static BasicHttpBinding GetDefaultAltinn2Binding()
+        internal static BasicHttpBinding GetDefaultAltinn2Binding()
         {
             var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport)
             {
@@ -92,10 +92,16 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 
         /// <summary>
         /// Example: the receipt path on test gives the test base URL followed by
-        /// IntermediaryExternal/ReceiptExternalBasic.svc.
+        /// IntermediaryExternal/ReceiptExternalBasic.svc. When the PORTAL_BASE_URL setting is set, it
+        /// replaces both base URLs.
         /// </summary>
-        private static EndpointAddress GetEndpointAddress(string serviceName, bool isProduction)
+        internal static EndpointAddress GetEndpointAddress(string serviceName, bool isProduction)
         {
+            var baseUrl = System.Environment.GetEnvironmentVariable("PORTAL_BASE_URL");
+            if (!string.IsNullOrEmpty(baseUrl))
+            {
+                return new EndpointAddress(baseUrl.TrimEnd('/') + "/" + serviceName);
+            }
             return isProduction ? new EndpointAddress(BaseUrlProd + serviceName) : new EndpointAddress(BaseUrlTest + serviceName);
         }
     }
