@@ -2,10 +2,11 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 {
     /// <summary>
     /// Adds no members. All behaviour comes from DbToXmlAdapterBase.
+    /// Uses the base behaviour: unfiltered payroll data, validated against the 1460 schema.
     /// </summary>
     public class DbToXmlAdapter1460 : DbToXmlAdapterBase
     {
-        public DbToXmlAdapter1460(string connectionString, string schemaId)
+        internal DbToXmlAdapter1460(string connectionString, string schemaId)
             : base(connectionString, schemaId)
         {
         }

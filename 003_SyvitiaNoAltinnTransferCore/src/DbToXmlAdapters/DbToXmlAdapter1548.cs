@@ -1,17 +1,14 @@
 using System.Xml.Schema;
-using Syvitia.No.AltinnTransfer.Core.Class1548;
 using Syvitia.No.AltinnTransfer.Dal.Repository;
-using Syvitia.No.AltinnTransfer.Dal.DTO;
-using Syvitia.No.AltinnTransfer.Dal.Utils;
 
 using Syvitia.No.AltinnTransfer.Api.Dto;
-using Syvitia.No.AltinnTransfer.Api.Dto.DbToXmlAdapter;
 
 namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 {
     /// <summary>
     /// Adds no members. All its behaviour comes from DbToXmlAdapterBase, given the connection
     /// string and schema id passed through.
+    /// Uses the base behaviour: unfiltered payroll data, validated against the 1548 schema.
     /// </summary>
     class DbToXmlAdapter1548 : DbToXmlAdapterBase
     {

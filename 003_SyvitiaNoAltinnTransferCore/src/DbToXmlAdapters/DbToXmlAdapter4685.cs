@@ -1,7 +1,7 @@
 using System;
 using Syvitia.No.AltinnTransfer.Api.Dto;
 using Syvitia.No.Liquid.Schema4685.tns;
-using Syvitia.No.Liquid.Schema4685.tns.Enumerations;
+using static Syvitia.No.Liquid.Schema4685.tns.Enumerations;
 using LiquidTechnologies.Runtime.Net35;
 
 namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
@@ -59,36 +59,36 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
         }
 
         /// <summary>
-        /// Maps 1 to Januar through 12 to Desember. Any other value throws.
+        /// Maps 1 to n01 through 12 to n12. Any other value throws.
         /// </summary>
         private static Maaned ConvertFromIntToMaaned(int monthNumber)
         {
             switch (monthNumber)
             {
                 case 1:
-                    return Maaned.Januar;
+                    return Maaned.n01;
                 case 2:
-                    return Maaned.Februar;
+                    return Maaned.n02;
                 case 3:
-                    return Maaned.Mars;
+                    return Maaned.n03;
                 case 4:
-                    return Maaned.April;
+                    return Maaned.n04;
                 case 5:
-                    return Maaned.Mai;
+                    return Maaned.n05;
                 case 6:
-                    return Maaned.Juni;
+                    return Maaned.n06;
                 case 7:
-                    return Maaned.Juli;
+                    return Maaned.n07;
                 case 8:
-                    return Maaned.August;
+                    return Maaned.n08;
                 case 9:
-                    return Maaned.September;
+                    return Maaned.n09;
                 case 10:
-                    return Maaned.Oktober;
+                    return Maaned.n10;
                 case 11:
-                    return Maaned.November;
+                    return Maaned.n11;
                 case 12:
-                    return Maaned.Desember;
+                    return Maaned.n12;
             }
 
             throw new InvalidCastException("Could not cast monthNumber " + monthNumber + " to Manned");

@@ -48,7 +48,7 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
             // Add additionalxmls as additional forms
             PayrollRepository additionalRepository = new PayrollRepository(shipmentDto.ConnectionString);
             // With no employee ids the shipment carries only the 210 form.
-            List<string> employeeIds = additionalRepository.GetEmployeeIds();
+            string[] employeeIds = additionalRepository.GetEmployeeIds();
             foreach (string employeeId in employeeIds)
             {
                 // Each adapter is limited to one employee by setting EmployeeName to that employee

@@ -43,6 +43,8 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                     return 130429;
                 case "4685":
                     return 170607;
+                case "1460":
+                    return 1;
                 default:
                     throw new ArgumentOutOfRangeException("GetExternalServiceEditionCodeBySchemaId don't yet support schema " + schemaId);
             }
@@ -66,6 +68,8 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                     return "3357";
                 case "4685":
                     return "3736";
+                case "1460":
+                    return "1460";
                 default:
                     throw new ArgumentOutOfRangeException("GetExternalServiceCodeBySchemaId don't yet support schema " + schemaId);
             }
@@ -92,6 +96,8 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                     return 35895;
                 case "4685":
                     return 1706091129;
+                case "1460":
+                    return 1;
                 default:
                     throw new ArgumentOutOfRangeException("GetDataFormatVersionBySchemaId don't yet support schema " + schemaId);
             }
@@ -119,6 +125,8 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                     return "4166";
                 case "4685":
                     return "4685";
+                case "1460":
+                    return "1460";
                 default:
                     throw new ArgumentOutOfRangeException("GetDataFormatIdBySchemaId don't yet support schema " + schemaId);
             }
