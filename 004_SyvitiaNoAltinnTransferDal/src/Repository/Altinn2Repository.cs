@@ -504,6 +504,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 				return new ExceptionManager<ReturnValueReporteeElementListExternalDto>().SetExceptionInfo(result, ex);
 			}
 
+			result.IsOk = true;
 			return result;
 		}
 
