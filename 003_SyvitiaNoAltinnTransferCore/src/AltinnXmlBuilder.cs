@@ -25,9 +25,7 @@ namespace Syvitia.No.AltinnTransfer.Core
         {
             var orid = dataElem.Id.ToString();
             var xsdElement = _xsdManager.GetXsdElementById(orid);
-            var groupId = xsdElement.Ancestors().First(a => a.Name.LocalName == "element")
-                .Descendants().First(a => a.Name.LocalName == "attribute" && (string)a.Attribute("name") == "gruppeid")
-                .Attribute("fixed").Value;
+            var groupId = _xsdManager.GetFixedGroupIdByGroupElement(_xsdManager.FindParentByType(xsdElement, "element"));
             GetGroup(groupId).Add(new XElement((string)xsdElement.Attribute("name"), new XAttribute("orid", orid), dataElem.StringValue));
         }
 

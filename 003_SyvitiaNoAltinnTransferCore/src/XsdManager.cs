@@ -66,7 +66,7 @@ namespace Syvitia.No.AltinnTransfer.Core
         /// Compares local names only, so any ancestor named "element" matches whatever its
         /// namespace. Returns null when there is none.
         /// </summary>
-        private XElement FindParentByType(XElement child, string elementType)
+        internal XElement FindParentByType(XElement child, string elementType)
         {
             for (XElement parent = child.Parent; parent != null; parent = parent.Parent)
             {
@@ -103,7 +103,7 @@ namespace Syvitia.No.AltinnTransfer.Core
             return null;
         }
 
-        private string GetFixedGroupIdByGroupElement(XElement groupElem)
+        internal string GetFixedGroupIdByGroupElement(XElement groupElem)
         {
             XName attributeName = XName.Get("attribute", "http://www.w3.org/2001/XMLSchema");
             if (groupElem.Descendants(attributeName) != null && groupElem.Descendants(attributeName).Count() > 0)
