@@ -60,9 +60,13 @@ namespace Syvitia.No.AltinnTransfer.Tests
         [Fact]
         public void XmlSerializer_RoundTripsACallContext()
         {
-            var context = new AltinnCallContext { SystemUserName = "sys", ReporteeNumber = "910123456", LanguageCode = 1044, IsProduction = true };
+            var context = new AltinnCallContext { SystemUserName = "sys", ReporteeNumber = "910123456", LanguageCode = 1044, IsProduction = true,
+                SystemPassword = "syspass", UserPassword = "userpass", PinCode = "4321", UserSsn = "01017012345" };
             var xml = context.ToString();
             Assert.Contains("<ReporteeNumber>910123456</ReporteeNumber>", xml);
+            foreach (var secret in new[] { "syspass", "userpass", "4321", "01017012345" })
+                Assert.DoesNotContain(secret, xml);
+            Assert.Equal("syspass", context.SystemPassword);
             var back = XmlSerializer<AltinnCallContext>.DeserializeFromXmlToObject(xml);
             Assert.Equal("910123456", back.ReporteeNumber);
             Assert.True(back.IsProduction);

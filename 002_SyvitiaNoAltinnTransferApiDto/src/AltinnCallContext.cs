@@ -57,12 +57,14 @@ namespace Syvitia.No.AltinnTransfer.Api.Dto
         public bool IsMockedMode { get; set; }
 
         /// <summary>
-        /// Returns the XML that the CommonLib serializer produces for this whole instance, so the
-        /// text reflects whichever members that serializer writes.
+        /// Returns the XML that the CommonLib serializer produces for a copy of this instance whose
+        /// passwords, PIN code and SSN are left empty, so the text carries no secrets.
         /// </summary>
         public override string ToString()
         {
-            return XmlSerializer<AltinnCallContext>.SerializeToXml(this);
+            var copy = (AltinnCallContext)MemberwiseClone();
+            copy.SystemPassword = copy.UserPassword = copy.PinCode = copy.UserSsn = null;
+            return XmlSerializer<AltinnCallContext>.SerializeToXml(copy);
         }
     }
 }
