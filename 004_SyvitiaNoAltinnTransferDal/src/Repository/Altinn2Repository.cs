@@ -599,7 +599,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 					throw;
 				}
 			}
-			catch (FaultException<ReporteeElementListBasicServiceReference.AltinnFault> ex)
+			catch (FaultException<CorrespondenceExternalBasicServiceReference.AltinnFault> ex)
 			{
 				return new ExceptionManager<ReturnValueCorrespondenceDto>().SetExceptionInfo(result, ex);
 			}

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Syvitia.No.AltinnTransfer.Dal.Repository;
-using AltinnFault = Syvitia.No.AltinnTransfer.Dal.ReporteeElementListBasicServiceReference.AltinnFault;
 
 namespace Syvitia.No.AltinnTransfer.Dal.CorrespondenceExternalBasicServiceReference
 {
@@ -18,6 +17,18 @@ namespace Syvitia.No.AltinnTransfer.Dal.CorrespondenceExternalBasicServiceRefere
         [OperationContract]
         [FaultContract(typeof(AltinnFault))]
         GetCorrespondenceForEndUserSystemsBasicV2Response GetCorrespondenceForEndUserSystemsBasicV2(GetCorrespondenceForEndUserSystemsBasicV2Request request);
+    }
+
+    [DataContract(Name = "AltinnFault", Namespace = "http://portal.local/services/common/fault")]
+    public class AltinnFault
+    {
+        [DataMember] public string AltinnErrorMessage { get; set; }
+        [DataMember] public string AltinnExtendedErrorMessage { get; set; }
+        [DataMember] public string AltinnLocalizedErrorMessage { get; set; }
+        [DataMember] public string ErrorGuid { get; set; }
+        [DataMember] public int ErrorID { get; set; }
+        [DataMember] public string UserGuid { get; set; }
+        [DataMember] public string UserId { get; set; }
     }
 
     public class CorrespondenceExternalBasicClient : ClientBase<ICorrespondenceExternalBasic>
