@@ -10,7 +10,7 @@ namespace Syvitia.No.AltinnTransfer.Api.Dto.FormTask
         public string DataFormatId { get; set; }
         public int DataFormatVersion { get; set; }
         public string EndUserSystemReference { get; set; }
-        public int ParentReference { get; set; }
+        public string ParentReference { get; set; }
         public string FormData { get; set; }
     }
 }

@@ -61,7 +61,7 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                 // Suffixing the employee id keeps each form's reference distinct, e.g. "REF" and
                 // "42" give "REF_42".
                 additionalForm.EndUserSystemReference = shipmentDto.EndUserSystemReference + "_" + employeeId;
-                additionalForm.ParentReference = generalForm.DataFormatVersion;
+                additionalForm.ParentReference = generalForm.EndUserSystemReference;
                 string additionalaXmlString = adapter.GetXml();
                 additionalForm.FormData = additionalaXmlString;
                 formsList.Add(additionalForm);

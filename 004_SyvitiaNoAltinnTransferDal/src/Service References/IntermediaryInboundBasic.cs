@@ -116,7 +116,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.IntermediaryInboundBasicServiceReference
         [DataMember] public string DataFormatId { get; set; }
         [DataMember] public int DataFormatVersion { get; set; }
         [DataMember] public string EndUserSystemReference { get; set; }
-        [DataMember] public int ParentReference { get; set; }
+        [DataMember] public string ParentReference { get; set; }
         [DataMember] public string FormData { get; set; }
     }
 
