@@ -21,7 +21,7 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
         {
             var filter = new FilterDto{Bedriftsnavn = Bedrift};
 
-            return ParyollRepository.GetPayrollData(SchemaId, filter);
+            return PayrollRepository.GetPayrollData(SchemaId, filter);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 	public abstract class DbToXmlAdapterBase
 	{
 		public string SchemaId { get; private set; }
-		protected IPayrollRepository ParyollRepository { get; set; }
+		protected IPayrollRepository PayrollRepository { get; set; }
 		internal string ConnectionString { get; private set; }
 		internal XmlValidator Validator { get; set; }
 		XsdManager SchemaManager { get; set; }
@@ -23,7 +23,7 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 		{
 			ConnectionString = connStr;
 			SchemaId = schemaId;
-			ParyollRepository = new PayrollRepository(connStr);
+			PayrollRepository = new PayrollRepository(connStr);
 			Validator = XmlValidatorFactory.CreateXmlValidator(schemaId);
 		}
 
@@ -59,7 +59,7 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 
 		protected virtual IList<DataElemDto> GetPayrollData()
 		{
-			return ParyollRepository.GetPayrollData(SchemaId, null);
+			return PayrollRepository.GetPayrollData(SchemaId, null);
 		}
 
 		protected XDocument GetXsd()
