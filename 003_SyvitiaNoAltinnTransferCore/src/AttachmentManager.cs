@@ -16,7 +16,7 @@ namespace Syvitia.No.AltinnTransfer.Core
             _attachment = attachment;
         }
 
-        internal AttachmentDataDto GetAttachementDataDto()
+        internal AttachmentDataDto GetAttachmentDataDto()
         {
             return new AttachmentDataDto
             {

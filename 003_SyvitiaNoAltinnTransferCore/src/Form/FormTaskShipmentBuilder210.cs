@@ -4,7 +4,6 @@ using Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters;
 using Syvitia.No.AltinnTransfer.Dal.Repository;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml.Linq;
 
 namespace Syvitia.No.AltinnTransfer.Core.Form
 {
@@ -33,17 +32,15 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
             // are sent under those codes too.
             result.FormTasks = new FormTaskDto()
             {
-                ServiceCode = FormTaskShipmentBuilderBase.GetExternalServiceCodeBySchemaId(shipmentDto.SchemaId),
-                ServiceEdition = FormTaskShipmentBuilderBase.GetExternalServiceEditionCodeBySchemaId(shipmentDto.SchemaId)
+                ServiceCode = GetExternalServiceCodeBySchemaId(shipmentDto.SchemaId),
+                ServiceEdition = GetExternalServiceEditionCodeBySchemaId(shipmentDto.SchemaId)
             };
 
             generalForm.Completed = shipmentDto.Completed;
             generalForm.DataFormatId = SchemaId;
-            generalForm.DataFormatVersion = FormTaskShipmentBuilderBase.GetDataFormatVersionBySchemaId(shipmentDto.SchemaId);
+            generalForm.DataFormatVersion = GetDataFormatVersionBySchemaId(shipmentDto.SchemaId);
             generalForm.EndUserSystemReference = shipmentDto.EndUserSystemReference;
-            string XmlString = DbToXmlAdapterFactory.CreateDbToXmlAdapter(shipmentDto, null).GetXml();
-            XCData XmlCdata = new XCData(XmlString);
-            generalForm.FormData = XmlString;
+            generalForm.FormData = DbToXmlAdapterFactory.CreateDbToXmlAdapter(shipmentDto, null).GetXml();
 
             // Add additionalxmls as additional forms
             PayrollRepository additionalRepository = new PayrollRepository(shipmentDto.ConnectionString);
@@ -57,13 +54,12 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                 FormDto additionalForm = new FormDto();
                 additionalForm.Completed = shipmentDto.Completed;
                 additionalForm.DataFormatId = "1083";
-                additionalForm.DataFormatVersion = FormTaskShipmentBuilderBase.GetDataFormatVersionBySchemaId("1083");
+                additionalForm.DataFormatVersion = GetDataFormatVersionBySchemaId("1083");
                 // Suffixing the employee id keeps each form's reference distinct, e.g. "REF" and
                 // "42" give "REF_42".
                 additionalForm.EndUserSystemReference = shipmentDto.EndUserSystemReference + "_" + employeeId;
                 additionalForm.ParentReference = generalForm.EndUserSystemReference;
-                string additionalaXmlString = adapter.GetXml();
-                additionalForm.FormData = additionalaXmlString;
+                additionalForm.FormData = adapter.GetXml();
                 formsList.Add(additionalForm);
             }
             result.FormTasks.Forms = formsList.ToArray();

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Xml.Linq;
 using Syvitia.No.AltinnTransfer.Api.Dto;
 using Syvitia.No.AltinnTransfer.Api.Dto.FormTask;
 using Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters;
@@ -40,9 +39,7 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
 
             // No employee ID is passed. For schemas 868, 1460 and 1548, GetXml validates against
             // the schema and throws if the result is invalid.
-            var xmlDocument = DbToXmlAdapterFactory.CreateDbToXmlAdapter(shipmentDto, null).GetXml();
-            var cdata = new XCData(xmlDocument);
-            form.FormData = xmlDocument;
+            form.FormData = DbToXmlAdapterFactory.CreateDbToXmlAdapter(shipmentDto, null).GetXml();
 
             // Attachments stays unset when the request has none, so an empty list and null both
             // send no attachments.
@@ -51,7 +48,7 @@ namespace Syvitia.No.AltinnTransfer.Core.Form
                 formTaskShipment.Attachments = shipmentDto
                     .AttachmentDtos
                     .Select(attachment => new AttachmentManager(attachment))
-                    .Select(attachMentManager => attachMentManager.GetAttachementDataDto())
+                    .Select(attachmentManager => attachmentManager.GetAttachmentDataDto())
                     .ToArray();
             }
 
