@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Xml.Linq;
+using System.Xml.Schema;
 
 namespace Syvitia.No.AltinnTransfer.Core
 {
@@ -22,14 +23,13 @@ namespace Syvitia.No.AltinnTransfer.Core
 
         private string GetRootGroupId()
         {
-            XName elementName = XName.Get("element", "http://www.w3.org/2001/XMLSchema");
-            XName attributeName = XName.Get("attribute", "http://www.w3.org/2001/XMLSchema");
+            XName elementName = XName.Get("element", XmlSchema.Namespace);
+            XName attributeName = XName.Get("attribute", XmlSchema.Namespace);
             var descendantElements = XsdSchema.Descendants(elementName).First().Descendants(attributeName);
             var attributeElements = descendantElements.Where(r => r.Attribute("name").Value == "gruppeid");
             // Single throws unless exactly one gruppeid attribute sits under the first xs:element,
             // and that attribute must carry a fixed value.
-            string rootGroupId = attributeElements.Select(r => r.Attribute("fixed").Value).Single();
-            return rootGroupId;
+            return attributeElements.Select(r => r.Attribute("fixed").Value).Single();
         }
 
         internal string GetElementNameById(string groupId)
@@ -39,12 +39,11 @@ namespace Syvitia.No.AltinnTransfer.Core
             {
                 return null;
             }
-            string elementName = groupElem.Attribute("name").Value;
-            return elementName;
+            return groupElem.Attribute("name").Value;
         }
         internal XElement GetXsdElementById(string id)
         {
-            XName attributeName = XName.Get("attribute", "http://www.w3.org/2001/XMLSchema");
+            XName attributeName = XName.Get("attribute", XmlSchema.Namespace);
             // Only attributes with both fixed and name are kept, so the comparisons below never
             // read a missing attribute.
             var groupFixeds = XsdSchema.Descendants(attributeName).Where(g => g.Attribute("fixed") != null && g.Attribute("name") != null).ToArray();
@@ -58,8 +57,7 @@ namespace Syvitia.No.AltinnTransfer.Core
             {
                 return null;
             }
-            XElement parentGroupElem = FindParentByType(foundFixed, "element");
-            return parentGroupElem;
+            return FindParentByType(foundFixed, "element");
         }
 
         /// <summary>
@@ -105,7 +103,7 @@ namespace Syvitia.No.AltinnTransfer.Core
 
         internal string GetFixedGroupIdByGroupElement(XElement groupElem)
         {
-            XName attributeName = XName.Get("attribute", "http://www.w3.org/2001/XMLSchema");
+            XName attributeName = XName.Get("attribute", XmlSchema.Namespace);
             if (groupElem.Descendants(attributeName) != null && groupElem.Descendants(attributeName).Count() > 0)
             {
                 return groupElem.Descendants(attributeName).SingleOrDefault(d => d.Attribute("fixed") != null && d.Attribute("name") != null && d.Attribute("name").Value == "gruppeid").Attribute("fixed").Value;
