@@ -34,10 +34,10 @@ namespace Syvitia.No.AltinnTransfer.Dal.DbToDtoAdapters
         {
             LoadDataFromDb();
 
-            var lst = new List<DataElemDto>();
+            var dataElements = new List<DataElemDto>();
 
             // Only the first row is used; any further rows are ignored.
-            var row = _ds1460.AltInnSkattekort.Select(s => s).FirstOrDefault();
+            var row = _ds1460.AltInnSkattekort.FirstOrDefault();
 
             // An empty table throws rather than returning an empty list, so a filing is never
             // built without company details.
@@ -48,13 +48,13 @@ namespace Syvitia.No.AltinnTransfer.Dal.DbToDtoAdapters
 
             // Each element is built from an element number, a value index of 1 and the column
             // value; the trailing notes name the form field each number fills.
-            lst.Add(new DataElemDto(1, 1, row.Firmanavn));                          // E1010
-            lst.Add(new DataElemDto(18, 1, row.Organisasjonsnummer));               // E0020
-            lst.Add(new DataElemDto(30541, 1, row.Mobiltelefon));                   // taxcardlist/record/telephoneNumbers 
-            lst.Add(new DataElemDto(30542, 1, row.Kontaktperson));                  // taxcardlist/record/contactName
-            lst.Add(new DataElemDto(32573, 1, row.EpostKontaktperson));             // taxcardlist/record/eMailAdress
+            dataElements.Add(new DataElemDto(1, 1, row.Firmanavn));                          // E1010
+            dataElements.Add(new DataElemDto(18, 1, row.Organisasjonsnummer));               // E0020
+            dataElements.Add(new DataElemDto(30541, 1, row.Mobiltelefon));                   // taxcardlist/record/telephoneNumbers 
+            dataElements.Add(new DataElemDto(30542, 1, row.Kontaktperson));                  // taxcardlist/record/contactName
+            dataElements.Add(new DataElemDto(32573, 1, row.EpostKontaktperson));             // taxcardlist/record/eMailAdress
 
-            return lst;
+            return dataElements;
         }
     }
 }

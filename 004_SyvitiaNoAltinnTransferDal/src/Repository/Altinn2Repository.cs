@@ -46,98 +46,98 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 		/// </summary>
 		public void Test()
 		{
-			ReceiptExternalBasicClient r = null;
+			ReceiptExternalBasicClient receiptClient = null;
 			try
 			{
-				r = new ReceiptExternalBasicClient();
-				r.Test();
-				r.Close();
+				receiptClient = new ReceiptExternalBasicClient();
+				receiptClient.Test();
+				receiptClient.Close();
 			}
 			catch (Exception)
 			{
-				if (r != null)
+				if (receiptClient != null)
 				{
 					// Abort rather than Close, because Close on a faulted channel throws and would
 					// hide the original exception that is rethrown below.
-					r.Abort();
+					receiptClient.Abort();
 				}
 				throw;
 			}
 
-			ServiceMetaDataExternalBasicClient s = null;
+			ServiceMetaDataExternalBasicClient serviceMetaDataClient = null;
 			try
 			{
-				s = new ServiceMetaDataExternalBasicClient();
-				s.Test();
-				s.Close();
+				serviceMetaDataClient = new ServiceMetaDataExternalBasicClient();
+				serviceMetaDataClient.Test();
+				serviceMetaDataClient.Close();
 			}
 			catch (Exception)
 			{
-				if (s != null)
+				if (serviceMetaDataClient != null)
 				{
-					s.Abort();
+					serviceMetaDataClient.Abort();
 				}
 				throw;
 			}
-			IntermediaryInboundExternalBasicClient i = null;
+			IntermediaryInboundExternalBasicClient inboundClient = null;
 			try
 			{
-				i = new IntermediaryInboundExternalBasicClient();
-				i.Test();
-				i.Close();
+				inboundClient = new IntermediaryInboundExternalBasicClient();
+				inboundClient.Test();
+				inboundClient.Close();
 			}
 			catch (Exception)
 			{
-				if (i != null)
+				if (inboundClient != null)
 				{
-					i.Abort();
+					inboundClient.Abort();
 				}
 				throw;
 			}
-			SystemAuthenticationExternalClient sa = null;
+			SystemAuthenticationExternalClient authenticationClient = null;
 			try
 			{
-				sa = new SystemAuthenticationExternalClient();
-				sa.Test();
-				sa.Close();
+				authenticationClient = new SystemAuthenticationExternalClient();
+				authenticationClient.Test();
+				authenticationClient.Close();
 			}
 			catch (Exception)
 			{
-				if (sa != null)
+				if (authenticationClient != null)
 				{
-					sa.Abort();
+					authenticationClient.Abort();
 				}
 				throw;
 			}
 			
-			ReporteeElementListExternalBasicClient re = null;
+			ReporteeElementListExternalBasicClient reporteeElementListClient = null;
 			try
 			{
-				re = new ReporteeElementListExternalBasicClient();
-				re.Test();
-				re.Close();
+				reporteeElementListClient = new ReporteeElementListExternalBasicClient();
+				reporteeElementListClient.Test();
+				reporteeElementListClient.Close();
 			}
 			catch (Exception)
 			{
-				if (re != null)
+				if (reporteeElementListClient != null)
 				{
-					re.Abort();
+					reporteeElementListClient.Abort();
 				}
 				throw;
 			}
 
-			CorrespondenceExternalBasicClient c = null;
+			CorrespondenceExternalBasicClient correspondenceClient = null;
 			try
 			{
-				c = new CorrespondenceExternalBasicClient();
-				c.Test();
-				c.Close();
+				correspondenceClient = new CorrespondenceExternalBasicClient();
+				correspondenceClient.Test();
+				correspondenceClient.Close();
 			}
 			catch (Exception)
 			{
-				if (c != null)
+				if (correspondenceClient != null)
 				{
-					c.Abort();
+					correspondenceClient.Abort();
 				}
 				throw;
 			}
@@ -177,22 +177,22 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 				}
 
 
-				var k = list.Select(s => s);
+				IEnumerable<AvailableServiceV2> services = list;
 				if (freeTextSearch != null)
 				{
 					// string.Contains is an ordinal, case-sensitive match, so a search for "skatt"
 					// does not match "Skatt".
-					k = k.Where(s => s.ServiceName.Contains(freeTextSearch) || s.ServiceOwnerName.Contains(freeTextSearch)).Select(s => s);
+					services = services.Where(s => s.ServiceName.Contains(freeTextSearch) || s.ServiceOwnerName.Contains(freeTextSearch));
 				}
 
 				if (externalServiceCode != null)
 				{
-					k = k.Where(s => s.ExternalServiceCode == externalServiceCode).Select(s => s);
+					services = services.Where(s => s.ExternalServiceCode == externalServiceCode);
 
 				}
 
 				// ToArray forces the deferred filters to run here, inside the try.
-				result.AltinnServices = k.Select(Mapper.MapFromAvailableServiceV2ToDto).ToArray();
+				result.AltinnServices = services.Select(Mapper.MapFromAvailableServiceV2ToDto).ToArray();
 			}
 			catch (FaultException<AltinnFault> ex)
 			{
@@ -279,14 +279,13 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 				return new ExceptionManager<ReturnValueReceiptListDto>().SetExceptionInfo(result, Mapper.MapFromInboundBasicServiceAltinnFaultToDto(ex));
 			}
 
-			var availableList = new List<ReceiptExternalDto>();
+			var receipts = new List<ReceiptExternalDto>();
 			foreach (var item in list)
 			{
-				AltinnTransfer.Api.Dto.Receipt.ReceiptExternalDto mappedItem = Mapper.MapFromReceiptExternalToReceiptExternalDto(item);
-				availableList.Add(mappedItem);
+				receipts.Add(Mapper.MapFromReceiptExternalToReceiptExternalDto(item));
 			}
 
-			result.ReceiptsExternal = availableList.ToArray();
+			result.ReceiptsExternal = receipts.ToArray();
 			result.IsOk = true;
 			return result;
 		}
@@ -570,7 +569,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 				    request.Body.userSSN = callContext.UserSsn;
 
 	                var response = proxy.GetCorrespondenceForEndUserSystemsBasicV2(request);
-	                var availableList = new List<AttachmentCorrespondenceDto>();
+	                var attachments = new List<AttachmentCorrespondenceDto>();
 
 	                // Attachments keep the portal's order. Only the file name and raw bytes are
 	                // carried over.
@@ -580,10 +579,10 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
 	                    attachmentDto.FileName = item.FileName;
 	                    attachmentDto.Data = new AttachmentDataDto { AttachementData = item.AttachmentData };
 
-	                    availableList.Add(attachmentDto);
+	                    attachments.Add(attachmentDto);
 
 	                }
-	                result.Attachments = availableList.ToArray();
+	                result.Attachments = attachments.ToArray();
 
 					// Serializing the response includes the attachment bytes, so ResponseXml grows
 					// with attachment size.

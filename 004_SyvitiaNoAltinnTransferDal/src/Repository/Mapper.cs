@@ -141,9 +141,9 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
             AutoMapper.Mapper.CreateMap<EncryptedKeyDto, EncryptedKeyBE>();
             AutoMapper.Mapper.CreateMap<ServiceOwnerSymmetricKeyDto, ServiceOwnerSymmetricKeyBE>();
 
-            var fromDto = new FormTaskShipmentBE();
-            AutoMapper.Mapper.Map(formTaskShipment, fromDto);
-            return fromDto;
+            var formTaskShipmentBe = new FormTaskShipmentBE();
+            AutoMapper.Mapper.Map(formTaskShipment, formTaskShipmentBe);
+            return formTaskShipmentBe;
         }
 
         /// <summary>
@@ -157,13 +157,13 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
         }
 
         /// <summary>
-        /// No null guard here either; the parameter name does not match its type.
+        /// No null guard here either.
         /// </summary>
         internal static LogicalFormSchemaDefinitionDto MapFromLogicalFormSchemaDefinitionToDto(
-            LogicalFormSchemaDefinition serviceV2)
+            LogicalFormSchemaDefinition schemaDefinition)
         {
             AutoMapper.Mapper.CreateMap<LogicalFormSchemaDefinition, LogicalFormSchemaDefinitionDto>();
-            return AutoMapper.Mapper.Map<LogicalFormSchemaDefinition, LogicalFormSchemaDefinitionDto>(serviceV2);
+            return AutoMapper.Mapper.Map<LogicalFormSchemaDefinition, LogicalFormSchemaDefinitionDto>(schemaDefinition);
         }
 
         /// <summary>

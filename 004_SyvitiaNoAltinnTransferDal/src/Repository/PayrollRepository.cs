@@ -34,8 +34,7 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
             // The typed adapter's connection is replaced outright so it uses this repository's
             // string.
             adapter.Connection = new System.Data.OleDb.OleDbConnection { ConnectionString = ConnectionString };
-            var ds = adapter.GetAllEmployeeIDs();
-            return ds.Select(e => e.Ansatt).ToArray();
+            return adapter.GetAllEmployeeIDs().Select(e => e.Ansatt).ToArray();
         }
     }
 }

@@ -25,48 +25,48 @@ namespace Syvitia.No.AltinnTransfer.Dal.Repository
             var binding = GetDefaultAltinn2Binding();
             var address = GetEndpointAddress("ServiceEngineExternal/ServiceMetaDataExternalBasic.svc", isProduction);
             // A new factory is made per call and never kept, so each proxy has its own factory.
-            var channel = new ChannelFactory<IServiceMetaDataExternalBasic>(binding, address);
-            return channel.CreateChannel();
+            var channelFactory = new ChannelFactory<IServiceMetaDataExternalBasic>(binding, address);
+            return channelFactory.CreateChannel();
         }
 
         internal static IIntermediaryInboundExternalBasic CreateIntermediaryInboundBasicProxy(bool isProduction)
         {
             var binding = GetDefaultAltinn2Binding();
             var address = GetEndpointAddress("IntermediaryExternal/IntermediaryInboundBasic.svc", isProduction);
-            var channel = new ChannelFactory<IIntermediaryInboundExternalBasic>(binding, address);
-            return channel.CreateChannel();
+            var channelFactory = new ChannelFactory<IIntermediaryInboundExternalBasic>(binding, address);
+            return channelFactory.CreateChannel();
         }
 
         public static IReceiptExternalBasic CreateReceiptExternalBasicProxy(bool isProduction)
         {
             var binding = GetDefaultAltinn2Binding();
             var address = GetEndpointAddress("IntermediaryExternal/ReceiptExternalBasic.svc", isProduction);
-            var channel = new ChannelFactory<IReceiptExternalBasic>(binding, address);
-            return channel.CreateChannel();
+            var channelFactory = new ChannelFactory<IReceiptExternalBasic>(binding, address);
+            return channelFactory.CreateChannel();
         }
 
         public static IReporteeElementListExternalBasic CreateReporteeElementListProxy(bool isProduction)
         {
             var binding = GetDefaultAltinn2Binding();
             var address = GetEndpointAddress("ServiceEngineExternal/ReporteeElementListExternalBasic.svc", isProduction);
-            var channel = new ChannelFactory<IReporteeElementListExternalBasic>(binding, address);
-            return channel.CreateChannel();
+            var channelFactory = new ChannelFactory<IReporteeElementListExternalBasic>(binding, address);
+            return channelFactory.CreateChannel();
         }
 
         public static ISystemAuthenticationExternal CreateSystemAuthenticationExternalProxy(bool isProduction)
         {
             var binding = GetDefaultAltinn2Binding();
             var address = GetEndpointAddress("AuthenticationExternal/SystemAuthentication.svc", isProduction);
-            var channel = new ChannelFactory<ISystemAuthenticationExternal>(binding, address);
-            return channel.CreateChannel();
+            var channelFactory = new ChannelFactory<ISystemAuthenticationExternal>(binding, address);
+            return channelFactory.CreateChannel();
         }
 
         public static ICorrespondenceExternalBasic CreateCorrespondenceExternalBasicProxy(bool isProduction)
         {
             var binding = GetDefaultAltinn2Binding();
             var address = GetEndpointAddress("ServiceEngineExternal/CorrespondenceExternalBasic.svc", isProduction);
-            var channel = new ChannelFactory<ICorrespondenceExternalBasic>(binding, address);
-            return channel.CreateChannel();
+            var channelFactory = new ChannelFactory<ICorrespondenceExternalBasic>(binding, address);
+            return channelFactory.CreateChannel();
         }
 
         /// <summary>
