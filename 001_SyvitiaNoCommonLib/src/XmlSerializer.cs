@@ -31,13 +31,11 @@ namespace Syvitia.No.CommonLib
             if (string.IsNullOrEmpty(objectXmlToDeserialize))
                 return default( T);
 
-            T deserializeFromXmlObject;
             using( var reader = XmlReader.Create( new StringReader( objectXmlToDeserialize)))
             {
                 var dataContractSerializer = new DataContractSerializer(typeof (T));
-                deserializeFromXmlObject = (T) dataContractSerializer.ReadObject(reader);
+                return (T) dataContractSerializer.ReadObject(reader);
             }
-            return deserializeFromXmlObject;
         }
     }
 }

@@ -21,8 +21,7 @@ namespace Syvitia.No.AltinnTransfer.Api.Dto
         /// </summary>
         public override string ToString()
         {
-            var searchCritera = XmlSerializer<SearchCriteraDto>.SerializeToXml(this);
-            return searchCritera;
+            return XmlSerializer<SearchCriteraDto>.SerializeToXml(this);
         }
     } 
 }
