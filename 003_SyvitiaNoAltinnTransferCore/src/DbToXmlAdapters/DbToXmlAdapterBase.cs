@@ -38,14 +38,14 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 		/// </summary>
 		public virtual string GetXml()
 		{
-			var docManager = new AltinnXmlBuilder(GetXsdManager());
+			var xmlBuilder = new AltinnXmlBuilder(GetXsdManager());
 			var payrollData = GetPayrollData();
 			foreach (var item in payrollData)
 			{
-				docManager.AddNewElement(item);
+				xmlBuilder.AddNewElement(item);
 			}
 
-			var xml = docManager.XmlDoc.ToString();
+			var xml = xmlBuilder.XmlDoc.ToString();
 			if (Validator != null)
 			{
 				if (!Validator.ValidateXml(xml))
@@ -74,8 +74,7 @@ namespace Syvitia.No.AltinnTransfer.Core.DbToXmlAdapters
 		{
 			if (SchemaManager == null)
 			{
-				XDocument xsd = GetXsd();
-				SchemaManager = new XsdManager(xsd, SchemaId);
+				SchemaManager = new XsdManager(GetXsd(), SchemaId);
 			}
 			return SchemaManager;
 		}	
